@@ -22,4 +22,65 @@ public sealed class PageTests : IClassFixture<Site>
         Assert.Contains("font-size:12px", loginTable);
         Assert.Matches("id=\"Login1_LoginButton\" style=\"[^\"]*width:120px", html);
     }
+
+    private const string Password = "secret#1";
+
+    /// <summary>Signs up through SyrizoCreateUserWizard in a browser of its own.</summary>
+    private static Browser SignUp(string user, string password = Password, string confirm = Password)
+    {
+        var browser = new Browser();
+        browser.Get();
+        browser.Click("ایجاد نام کاربری", ("CreateUserWizard1", "UserName", user), ("CreateUserWizard1", "Password", password),
+            ("CreateUserWizard1", "ConfirmPassword", confirm), ("CreateUserWizard1", "Email", user + "@example.com"),
+            ("CreateUserWizard1", "Question", "color " + user), ("CreateUserWizard1", "Answer", "blue"));
+        return browser;
+    }
+
+    private static HttpResponseMessage SignIn(Browser browser, string user, string password)
+    {
+        browser.Get();
+        return browser.Click("ورود به سایت", ("Login1", "UserName", user), ("Login1", "Password", password));
+    }
+
+    private static string NewUser() => "user" + Guid.NewGuid().ToString("N")[..8];
+
+    [Fact]
+    public void CreateUserWizardCreatesAnAccountOnceAndChecksTheConfirmation()
+    {
+        var user = NewUser();
+        var created = SignUp(user).Html;
+        Assert.Contains("نام کاربری شما با موفقیت ایجاد شد", created);
+        Assert.Contains("value=\"ادامه\"", created);
+        Assert.Contains("لطفا نام کاربری دیگری وارد نمایید، نام کاربری وارد شده در سایت موجود می باشد", SignUp(user).Html);
+        var mismatch = SignUp(NewUser(), confirm: "other#1").Html;
+        Assert.Contains("کلمه عبور و تصدیق کلمه عبور یکسان نیست", mismatch);
+        Assert.DoesNotContain("نام کاربری شما با موفقیت ایجاد شد", mismatch);
+    }
+
+    [Fact]
+    public void LoginRefusesAWrongPasswordAndSignsInWithTheRightOne()
+    {
+        var user = NewUser();
+        SignUp(user);
+        var browser = new Browser();
+        SignIn(browser, user, "wrong#1");
+        Assert.Contains("ورود شما به سایت ناموفق بود لطفا دوباره سعی کنید", browser.Html);
+        Assert.False(browser.SignedIn);
+        Assert.Equal(System.Net.HttpStatusCode.Found, SignIn(browser, user, Password).StatusCode);
+        Assert.True(browser.SignedIn);
+    }
+
+    [Fact]
+    public void LoginStatusSignsOut()
+    {
+        var user = NewUser();
+        SignUp(user);
+        var browser = new Browser();
+        SignIn(browser, user, Password);
+        var logout = Regex.Match(browser.Html, "__doPostBack\\(&#39;([^&]*)&#39;,&#39;&#39;\\)\">خروج از سایت</a>").Groups[1].Value;
+        Assert.NotEmpty(logout);
+        browser.Post(("__EVENTTARGET", logout), ("__EVENTARGUMENT", ""));
+        Assert.False(browser.SignedIn);
+        Assert.Contains(">ورود به سایت</a>", browser.Html);
+    }
 }

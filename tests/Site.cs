@@ -63,7 +63,8 @@ public sealed class Browser
 
     public Browser() => client = new HttpClient(new HttpClientHandler { CookieContainer = Cookies, AllowAutoRedirect = false });
 
-    public bool SignedIn => Cookies.GetCookies(Site.Page)[".ASPXAUTH"] is { Value.Length: > 0 };
+    /// <summary>Whether the browser holds Forms authentication's cookie (Mono names it .MONOAUTH).</summary>
+    public bool SignedIn => Cookies.GetCookies(Site.Page)[".MONOAUTH"] is { Value.Length: > 0 };
 
     public HttpResponseMessage Get() => Read(client.GetAsync(Site.Page).Result);
 
@@ -76,6 +77,17 @@ public sealed class Browser
         foreach (var (name, value) in fields)
             form[name] = value;
         return Read(client.PostAsync(Site.Page, new FormUrlEncodedContent(form)).Result);
+    }
+
+    /// <summary>The name of a control's input, also where Mono puts it inside a template.</summary>
+    public string Name(string control, string field) =>
+        Regex.Match(Html, $"name=\"({control}\\$(?:[^\"]*\\$)?{field})\"").Groups[1].Value;
+
+    /// <summary>Fills in a control's fields and clicks the submit button that shows the given text.</summary>
+    public HttpResponseMessage Click(string button, params (string Control, string Field, string Value)[] fields)
+    {
+        var name = Regex.Match(Html, $"name=\"([^\"]*)\" value=\"{button}\"").Groups[1].Value;
+        return Post(fields.Select(f => (Name(f.Control, f.Field), f.Value)).Append((name, button)).ToArray());
     }
 
     /// <summary>Follows a redirect for the page's text, and returns the first answer.</summary>
