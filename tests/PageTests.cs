@@ -2,7 +2,7 @@ using System.Text.RegularExpressions;
 
 namespace Security.Tests;
 
-public sealed class PageTests : IClassFixture<Site>
+public sealed class PageTests(Site site) : IClassFixture<Site>
 {
     [Fact]
     public void AnonymousVisitorSeesTheFourControlsInPersian()
@@ -82,5 +82,30 @@ public sealed class PageTests : IClassFixture<Site>
         browser.Post(("__EVENTTARGET", logout), ("__EVENTARGUMENT", ""));
         Assert.False(browser.SignedIn);
         Assert.Contains(">ورود به سایت</a>", browser.Html);
+    }
+
+    [Fact]
+    public void PasswordRecoveryAsksTheQuestionAndMailsANewPassword()
+    {
+        var user = NewUser();
+        SignUp(user);
+        var browser = new Browser();
+        browser.Get();
+        browser.Click("ارسال", ("PasswordRecovery1", "UserName", "nobody" + user));
+        Assert.Contains("ما به اطلاعات شما دسترسی نداریم ، لطفا دوباره سعی کنید", browser.Html);
+        browser.Click("ارسال", ("PasswordRecovery1", "UserName", user));
+        Assert.Contains("تایید هویت", browser.Html);
+        Assert.Contains("color " + user, browser.Html);
+        browser.Click("ارسال", ("PasswordRecovery1", "Answer", "blue"));
+        Assert.Contains("کلمه عبور جدید برای شما ارسال خواهد شد", browser.Html);
+        // The local SMTP server writes each mail line as a Python bytes literal.
+        var mail = Match.Empty;
+        for (var tries = 0; !mail.Success && tries < 20; tries++, Thread.Sleep(500))
+            mail = Regex.Match(File.ReadAllText(Path.Combine(site.Folder, "App_Data", "mail.log")),
+                $"To: {user}@example\\.com.*?Password: ([^\\n]*)['\"]$", RegexOptions.Singleline | RegexOptions.Multiline);
+        Assert.True(mail.Success);
+        var signIn = new Browser();
+        SignIn(signIn, user, Regex.Unescape(mail.Groups[1].Value));
+        Assert.True(signIn.SignedIn);
     }
 }
