@@ -26,11 +26,11 @@ public sealed class PageTests(Site site) : IClassFixture<Site>
     private const string Password = "secret#1";
 
     /// <summary>Signs up through SyrizoCreateUserWizard in a browser of its own.</summary>
-    private static Browser SignUp(string user, string password = Password, string confirm = Password)
+    private static Browser SignUp(string user, string confirm = Password)
     {
         var browser = new Browser();
         browser.Get();
-        browser.Click("ایجاد نام کاربری", ("CreateUserWizard1", "UserName", user), ("CreateUserWizard1", "Password", password),
+        browser.Click("ایجاد نام کاربری", ("CreateUserWizard1", "UserName", user), ("CreateUserWizard1", "Password", Password),
             ("CreateUserWizard1", "ConfirmPassword", confirm), ("CreateUserWizard1", "Email", user + "@example.com"),
             ("CreateUserWizard1", "Question", "color " + user), ("CreateUserWizard1", "Answer", "blue"));
         return browser;
