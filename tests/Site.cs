@@ -29,7 +29,6 @@ public sealed class Site : IDisposable
         run.ErrorDataReceived += (_, e) => { lock (log) log.AppendLine(e.Data); };
         run.BeginOutputReadLine();
         run.BeginErrorReadLine();
-        using var client = new HttpClient { Timeout = TimeSpan.FromSeconds(60) };
         for (var deadline = DateTime.UtcNow.AddMinutes(5); ; Thread.Sleep(1000))
         {
             if (run.HasExited || DateTime.UtcNow > deadline)
@@ -39,7 +38,7 @@ public sealed class Site : IDisposable
             }
             try
             {
-                if (client.GetAsync(Page).Result.StatusCode == HttpStatusCode.OK)
+                if (new Browser().Get().StatusCode == HttpStatusCode.OK)
                     return;
             }
             catch (AggregateException) { }
